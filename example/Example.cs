@@ -67,6 +67,8 @@ public static class Example {
 		manager.plane2.transform.Rotate(Vector3.forward * 180);
 		var one = manager.PlaneOne = Plane<plane>(manager.plane1, 1);
 		var two = manager.PlaneTwo = Plane<plane2>(manager.plane2, 2);
+		one.flash = Ui<opacity>("flash1");
+		two.flash = Ui<opacity>("flash2");
 		Fill(manager, name => name.Contains("win") ? Engine.Prefab(name) : new GameObject(name));
 		for (int i = 1; i <= 3; i++) {
 			var locate = new GameObject("locate" + i).transform;
@@ -88,11 +90,10 @@ public static class Example {
 		}
 	}
 
-	// A plane's script with its collider, red flash, explosion and its player's bullets of each type, tagged "bulletN".
+	// A plane's script with its collider, explosion and its player's bullets of each type, tagged "bulletN".
 	static T Plane<T>(GameObject body, int player) where T : MonoBehaviour, new() {
 		body.AddComponent<Collider2D>().radius = 0.3f;
 		var script = body.AddComponent<T>();
-		typeof(T).GetField("flash").SetValue(script, Ui<opacity>("flash" + player));
 		Fill(script, name => name == "explosion" ? Explosion() : Shot("p" + player + name, "bullet" + player));
 		return script;
 	}
