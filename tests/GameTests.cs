@@ -1,4 +1,5 @@
-// One short test a job of shared/JOBS.md, played through the example's scenes as the players tap.
+// One short test for each part of the game (menus, plane select, set-up, flight, combat, victory), played
+// through the example's scenes as the players tap.
 // The stand-in is one static game: the tests stay in this one class, which xunit runs one test at a time.
 using System;
 using UnityEngine;
